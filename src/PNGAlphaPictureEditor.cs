@@ -860,7 +860,7 @@ namespace PNGAlphaPictureEditor
 				bmp.Dispose();
 				Cursor c = new Cursor(handle);
 				Cursor = c;
-				DestroyIcon(handle);
+				try { DestroyIcon(handle); } catch (Exception) { }
 			}
 			else
 			{
