@@ -1169,11 +1169,14 @@ namespace PNGAlphaPictureEditor
 			{
 				default:
 					break;
+				// libgdiplus (Mono) leaves a pure flip undone on a drawn bitmap: turn, then turn with the flip
 				case 1:
-					img.RotateFlip(RotateFlipType.RotateNoneFlipX);
+					img.RotateFlip(RotateFlipType.Rotate90FlipNone);
+					img.RotateFlip(RotateFlipType.Rotate270FlipX);
 					break;
 				case 2:
-					img.RotateFlip(RotateFlipType.Rotate180FlipX);
+					img.RotateFlip(RotateFlipType.Rotate90FlipNone);
+					img.RotateFlip(RotateFlipType.Rotate90FlipX);
 					break;
 				case 3:
 					img.RotateFlip(RotateFlipType.Rotate90FlipNone);
