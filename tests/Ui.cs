@@ -15,7 +15,8 @@ namespace Tests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         public readonly Form1 Form = new Form1();
-        public readonly string Dir = Path.Combine(Path.GetTempPath(), "pape-" + Guid.NewGuid().ToString("N"));
+        // one folder for every test: Mono's file dialog opens in the last folder it was shown, which must stay
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "pngalpha-tests");
 
         public Ui()
         {
@@ -29,7 +30,7 @@ namespace Tests
             Form.Close();
             Form.Dispose();
             Application.DoEvents();
-            try { Directory.Delete(Dir, true); } catch (Exception) { }
+            foreach (string f in Directory.GetFiles(Dir)) File.Delete(f);
         }
 
         public static object Field(object o, string name)
@@ -111,6 +112,7 @@ namespace Tests
         // runs answer on the next modal form that opens (a dialog or message box) while act runs
         public void Modal(Action act, Action<Form> answer)
         {
+            Exception failed = null;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
@@ -119,7 +121,8 @@ namespace Tests
                     if (f != Form && f.Visible)
                     {
                         timer.Stop();
-                        answer(f);
+                        try { answer(f); }
+                        catch (Exception ex) { failed = ex; f.Close(); }
                         return;
                     }
                 }
@@ -128,6 +131,7 @@ namespace Tests
             act();
             timer.Stop();
             Application.DoEvents();
+            if (failed != null) throw failed;
         }
 
         public static T Find<T>(Control parent, Func<T, bool> match) where T : Control
@@ -145,7 +149,7 @@ namespace Tests
         // fills the file name into a file dialog and presses its Open/Save button
         public static void AnswerFile(Form dialog, string path)
         {
-            Find<ComboBox>(dialog, c => true).Text = path;
+            ((ComboBox)Field(Field(dialog, "owner"), "fileNameComboBox")).Text = path;
             Find<Button>(dialog, b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
         }
     }
