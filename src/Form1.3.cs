@@ -196,7 +196,15 @@ namespace PNGAlphaPictureEditor
 
         private void helpPageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://tools.example/pngalpha");
+            try
+            {
+                System.Diagnostics.Process.Start("https://tools.example/pngalpha");
+            }
+            catch (Exception)
+            {
+                // Mono 6.8 finds xdg-open but does not run it for a URL (mono issue 19836)
+                System.Diagnostics.Process.Start("xdg-open", "https://tools.example/pngalpha");
+            }
         }
 
         private void leftrighttopXToolStripMenuItem_Click(object sender, EventArgs e)

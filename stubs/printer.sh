@@ -8,5 +8,11 @@ if ! command -v cupsd >/dev/null || [ ! -e /usr/share/ppd/cups-pdf/CUPS-PDF_opt.
 fi
 pgrep -x cupsd >/dev/null || cupsd
 for i in $(seq 1 50); do lpstat -r >/dev/null 2>&1 && break; sleep 0.2; done
-lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
+# without its custom page size: Mono would list it first, as a paper of 0 x 0 that cannot be previewed
+ppd=$(mktemp)
+sed -e 's/^\*VariablePaperSize: True/*VariablePaperSize: False/' \
+    -e '/AnySetup \*CustomPageSize/,/ParamCustomPageSize HeightOffset/d' \
+    /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd > "$ppd"
+lpadmin -p PDF -E -v cups-pdf:/ -P "$ppd"
+rm -f "$ppd"
 lpadmin -d PDF

@@ -113,12 +113,14 @@ namespace Tests
         public void Modal(Action act, Action<Form> answer)
         {
             Exception failed = null;
+            var old = new System.Collections.Generic.List<Form>();
+            foreach (Form f in Application.OpenForms) old.Add(f);
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f != Form && f.Visible)
+                    if (!old.Contains(f) && f.Visible)
                     {
                         timer.Stop();
                         try { answer(f); }
