@@ -111,11 +111,10 @@ namespace Tests
                 Assert.True(Read(jpg, 2, 2).R > 240 && Read(jpg, 2, 2).B > 240);
                 Assert.True(Read(jpg, 15, 2).R > 180 && Read(jpg, 15, 2).B < 70);
 
-                ui.Type("toolStripTextBoxFillA", "255");
-                ui.Click("fillRgba0255ToolStripMenuItem");
+                ui.Click("inverseAlphaToolStripMenuItem");   // the red half becomes transparent
                 ui.Key(Keys.OemQuestion);
                 using (var img = Image.FromFile(jpg)) Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg.Guid, img.RawFormat.Guid);
-                Assert.True(Read(jpg, 2, 2).R < 20);
+                Assert.True(Read(jpg, 15, 2).G > 240 && Read(jpg, 15, 2).B > 240);
             }
         }
 
