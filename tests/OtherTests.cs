@@ -30,7 +30,7 @@ namespace Tests
                 {
                     Control swatch = Ui.Find<Control>(f, c => c.GetType().Name == "SmallColorControl" && ((Color)Ui.Field(c, "internalcolor")).ToArgb() != Color.White.ToArgb());
                     chosen = (Color)Ui.Field(swatch, "internalcolor");
-                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(swatch, new object[] { EventArgs.Empty });
+                    Ui.Raise(swatch, "OnClick", EventArgs.Empty);
                     Ui.Find<Button>(f, b => b.Text == "OK").PerformClick();
                 });
                 Assert.NotEqual(Color.Empty, chosen);

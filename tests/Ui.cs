@@ -45,7 +45,7 @@ namespace Tests
 
         public T Get<T>(string name) { return (T)Field(Form, name); }
         public object Call(string name, params object[] args) { return typeof(Form1).GetMethod(name, Any).Invoke(Form, args); }
-        static void Raise(object target, string method, EventArgs e) { typeof(Control).GetMethod(method, Any).Invoke(target, new object[] { e }); }
+        public static void Raise(object target, string method, EventArgs e) { typeof(Control).GetMethod(method, Any).Invoke(target, new object[] { e }); }
 
         public PictureBox Box { get { return Get<PictureBox>("pictureBox1"); } }
         public Bitmap Image { get { return (Bitmap)Box.Image; } }
