@@ -67,10 +67,10 @@ namespace Tests
             return new Point(xoffset + (int)((x + 0.5) * s), yoffset + (int)((y + 0.5) * s));
         }
 
-        public void Mouse(string what, int x, int y, MouseButtons button = MouseButtons.None, int delta = 0)
+        public void Mouse(string what, int x, int y, MouseButtons button = MouseButtons.None)
         {
             Point p = At(x, y);
-            Raise(Box, "OnMouse" + what, new MouseEventArgs(button, 1, p.X, p.Y, delta));
+            Raise(Box, "OnMouse" + what, new MouseEventArgs(button, 1, p.X, p.Y, 0));
             Application.DoEvents();
         }
 

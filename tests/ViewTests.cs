@@ -18,7 +18,8 @@ namespace Tests
                 Assert.Equal(1.0f, ui.Scale, 2);
                 Assert.Equal(new Size(300, 200), ui.Box.Size);
                 Assert.EndsWith(" x" + ui.Scale.ToString("0.0000"), ui.Status);
-                ui.Mouse("Wheel", 10, 10, MouseButtons.None, 120);
+                Ui.Raise(ui.Form, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));   // Mono hands the wheel to the form
+                Application.DoEvents();
                 Assert.True(ui.Scale > 1.05f);
                 Assert.EndsWith(" x" + ui.Scale.ToString("0.0000"), ui.Status);
             }

@@ -109,7 +109,7 @@ namespace PNGAlphaPictureEditor
         public Form1()
         {
             InitializeComponent();
-            pictureBox1.MouseWheel += new System.Windows.Forms.MouseEventHandler(pictureBox1_MouseWheel);
+            this.MouseWheel += new System.Windows.Forms.MouseEventHandler(pictureBox1_MouseWheel);
         }
 
         /// <summary>
