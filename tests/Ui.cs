@@ -148,9 +148,11 @@ namespace Tests
             return null;
         }
 
-        // fills the file name into a file dialog and presses its Open/Save button
+        // fills the file name into a file dialog and presses its Open/Save button, after letting the dialog
+        // finish its thumbnails as a person would: pressing before that stops Mono's dialog for good
         public static void AnswerFile(Form dialog, string path)
         {
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             ((ComboBox)Field(Field(dialog, "owner"), "fileNameComboBox")).Text = path;
             Find<Button>(dialog, b => b.Text.Contains("Open") || b.Text.Contains("Save")).PerformClick();
         }
