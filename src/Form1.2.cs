@@ -481,7 +481,7 @@ namespace PNGAlphaPictureEditor
                                 double dv = 0;
                                 rgb2hsv(r, g, b, ref dh, ref dsa, ref dv);
                                 dh += (int)valuef;
-                                dh %= 360;
+                                dh = (dh % 360 + 360) % 360;
                                 Color col2 = hsv2rgb(dh, dsa, dv);
                                 r = col2.R;
                                 g = col2.G;

@@ -59,6 +59,10 @@ namespace Tests
                 ui.Type("toolStripTextBoxHue", "120");
                 ui.Click("hueToolStripMenuItem1");
                 Assert.Equal(Color.FromArgb(255, 200, 100, 150), At(ui));
+                ui.Click("hueToolStripMenuItem1");           // 330 + 120: 90
+                ui.Type("toolStripTextBoxHue", "-180");      // 90 - 180: below 0, goes round to 270
+                ui.Click("hueToolStripMenuItem1");
+                Assert.Equal(Color.FromArgb(255, 150, 100, 200), At(ui));
                 ui.Type("toolStripTextBoxSaturation", "-100");
                 ui.Click("saturation0100ToolStripMenuItem");
                 Assert.Equal(Color.FromArgb(255, 200, 200, 200), At(ui));
