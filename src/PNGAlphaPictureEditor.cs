@@ -405,7 +405,7 @@ namespace PNGAlphaPictureEditor
 			{
 				bmp1 = srcbmp;
 				var rect1 = new Rectangle(0, 0, bmp1.Width, bmp1.Height);
-				bmpData1 = bmp1.LockBits(rect1, ImageLockMode.ReadWrite, bmp1.PixelFormat);
+				bmpData1 = bmp1.LockBits(rect1, ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
 				ptr1 = bmpData1.Scan0;
 			}
 
@@ -413,7 +413,7 @@ namespace PNGAlphaPictureEditor
 			{
 				bmp2 = srcbmp;
 				var rect2 = new Rectangle(0, 0, bmp2.Width, bmp2.Height);
-				bmpData2 = bmp2.LockBits(rect2, ImageLockMode.ReadWrite, bmp2.PixelFormat);
+				bmpData2 = bmp2.LockBits(rect2, ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
 				ptr2 = bmpData2.Scan0;
 			}
 
@@ -421,7 +421,7 @@ namespace PNGAlphaPictureEditor
 			{
 				bmp3 = srcbmp;
 				var rect3 = new Rectangle(0, 0, bmp3.Width, bmp3.Height);
-				bmpData3 = bmp3.LockBits(rect3, ImageLockMode.ReadWrite, bmp3.PixelFormat);
+				bmpData3 = bmp3.LockBits(rect3, ImageLockMode.ReadWrite, PixelFormat.Format32bppArgb);
 				ptr3 = bmpData3.Scan0;
 			}
 		}
