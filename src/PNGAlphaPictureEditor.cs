@@ -146,7 +146,7 @@ namespace PNGAlphaPictureEditor
 
 				if (data.GetData("PNG") != null)
 				{
-					pastebmp = Image.FromStream((MemoryStream)data.GetData("PNG"));
+					pastebmp = new Bitmap(Image.FromStream((MemoryStream)data.GetData("PNG")));
 				}
 
 				if (pastebmp == null)

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
 using System.Threading;
@@ -105,6 +106,17 @@ namespace Tests
                 Assert.Equal(Red, ui.Image.GetPixel(12, 18));      // stretched red half
                 Assert.Equal(0, ui.Alpha(25, 18));                 // stretched transparent half
                 Assert.Equal(0, ui.Alpha(5, 18));                  // out of the range
+
+                var rgb = new Bitmap(40, 30, PixelFormat.Format24bppRgb);   // a picture without alpha, as another program copies it
+                using (var g = Graphics.FromImage(rgb)) g.Clear(Red);
+                var png = new MemoryStream();
+                rgb.Save(png, ImageFormat.Png);
+                var data = new DataObject();
+                data.SetData("PNG", false, png);
+                Clipboard.SetDataObject(data, true);
+                ui.Key(Keys.V);
+                ui.Click("inverseAlphaToolStripMenuItem");
+                Assert.Equal(0, ui.Alpha(5, 5));
             }
         }
 
