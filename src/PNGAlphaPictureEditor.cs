@@ -860,7 +860,8 @@ namespace PNGAlphaPictureEditor
 				bmp.Dispose();
 				Cursor c = new Cursor(handle);
 				Cursor = c;
-				try { DestroyIcon(handle); } catch (Exception) { }
+				try { DestroyIcon(cursorhandle); } catch (Exception) { }
+				cursorhandle = handle;
 			}
 			else
 			{

@@ -255,6 +255,7 @@ namespace PNGAlphaPictureEditor
         /// <returns></returns>
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
         private static extern bool DestroyIcon(IntPtr handle);
+        private IntPtr cursorhandle = IntPtr.Zero; //表示中のカーソルのアイコン
 
         Bitmap bmp1;
         /// <summary>
