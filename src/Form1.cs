@@ -763,7 +763,7 @@ namespace PNGAlphaPictureEditor
 		{
 			restoreImage();
 			Image img = pictureBox1.Image;
-			Bitmap bmp = (Bitmap)img.Clone();
+			Bitmap bmp = (Bitmap)img?.Clone();
 			if (bmp == null)
 			{
 				return;
