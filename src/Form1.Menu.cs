@@ -464,8 +464,8 @@ namespace PNGAlphaPictureEditor
             {
                 try
                 {
-                    float rad = float.Parse(toolStripTextBoxDegree.Text);
-                    rotatedegree(rad);
+                    float deg = float.Parse(toolStripTextBoxDegree.Text);
+                    rotatedegree(deg);
                 }
                 catch (Exception) { }
             }
@@ -658,14 +658,14 @@ namespace PNGAlphaPictureEditor
                 {
                     restoreImage();
 
-                    int x = (int) float.Parse(toolStripTextBoxPointx1.Text);
-                    int w = (int) float.Parse(toolStripTextBoxPointx2.Text);
+                    int x1 = (int) float.Parse(toolStripTextBoxPointx1.Text);
+                    int x2 = (int) float.Parse(toolStripTextBoxPointx2.Text);
 
                     int p1 = (int)((float.Parse(toolStripTextBoxPerx1.Text) * 0.01) * 255);
                     int p2 = (int)((float.Parse(toolStripTextBoxPerx2.Text) * 0.01) * 255);
 
                     backup();
-                    pictureBox1.Image = gradationx(pictureBox1.Image, x, w, p1, p2);
+                    pictureBox1.Image = gradationx(pictureBox1.Image, x1, x2, p1, p2);
                 }
                 catch (Exception) { }
             }
@@ -684,14 +684,14 @@ namespace PNGAlphaPictureEditor
                 {
                     restoreImage();
 
-                    int y = (int) float.Parse(toolStripTextBoxPointy1.Text);
-                    int h = (int) float.Parse(toolStripTextBoxPointy2.Text);
+                    int y1 = (int) float.Parse(toolStripTextBoxPointy1.Text);
+                    int y2 = (int) float.Parse(toolStripTextBoxPointy2.Text);
 
                     int p1 = (int)((float.Parse(toolStripTextBoxPery1.Text) * 0.01) * 255);
                     int p2 = (int)((float.Parse(toolStripTextBoxPery2.Text) * 0.01) * 255);
 
                     backup();
-                    pictureBox1.Image = gradationy(pictureBox1.Image, y, h, p1, p2);
+                    pictureBox1.Image = gradationy(pictureBox1.Image, y1, y2, p1, p2);
 
                 }
                 catch (Exception) { }

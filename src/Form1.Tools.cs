@@ -117,20 +117,12 @@ namespace PNGAlphaPictureEditor
                 backup();
                 Bitmap image = (Bitmap)pictureBox1.Image;
                 Point position = getPosition();
-                int br, bc, er, ec;
-                br = position.X - penwidth / 2;
-                bc = position.Y - penwidth / 2;
-                er = br + penwidth;
+                int bc, br, ec, er;
+                bc = position.X - penwidth / 2;
+                br = position.Y - penwidth / 2;
                 ec = bc + penwidth;
+                er = br + penwidth;
 
-                if (br < 0)
-                {
-                    br = 0;
-                }
-                if (er < 0)
-                {
-                    er = 0;
-                }
                 if (bc < 0)
                 {
                     bc = 0;
@@ -139,32 +131,40 @@ namespace PNGAlphaPictureEditor
                 {
                     ec = 0;
                 }
-                if (br >= image.Width)
+                if (br < 0)
                 {
-                    br = image.Width - 1;
+                    br = 0;
                 }
-                if (br >= image.Width)
+                if (er < 0)
                 {
-                    br = image.Width - 1;
+                    er = 0;
                 }
-                if (bc >= image.Height)
+                if (bc >= image.Width)
                 {
-                    bc = image.Height - 1;
+                    bc = image.Width - 1;
                 }
-                if (er >= image.Width)
+                if (bc >= image.Width)
                 {
-                    er = image.Width - 1;
+                    bc = image.Width - 1;
                 }
-                if (ec >= image.Height)
+                if (br >= image.Height)
                 {
-                    ec = image.Height - 1;
+                    br = image.Height - 1;
+                }
+                if (ec >= image.Width)
+                {
+                    ec = image.Width - 1;
+                }
+                if (er >= image.Height)
+                {
+                    er = image.Height - 1;
                 }
 
                 setpixelbegin(1, image);
 
-                for (int c = br; c < er; c++)
+                for (int c = bc; c < ec; c++)
                 {
-                    for (int r = bc; r < ec; r++)
+                    for (int r = br; r < er; r++)
                     {
                         Color gc = (getpixel(1, c, r));
 
@@ -461,16 +461,16 @@ namespace PNGAlphaPictureEditor
                     Bitmap image2 = (Bitmap)image.Clone();
                     try
                     {
-                        int l, t, w, h, c, r, i, q;
-                        w = Math.Min(gbx, gex);
-                        t = Math.Min(gby, gey);
-                        l = Math.Max(gbx, gex);
-                        h = Math.Max(gby, gey);
+                        int left, top, right, bottom, c, r, i, q;
+                        left = Math.Min(gbx, gex);
+                        top = Math.Min(gby, gey);
+                        right = Math.Max(gbx, gex);
+                        bottom = Math.Max(gby, gey);
                         setpixelbegin(1, image);
                         setpixelbegin(2, image2);
-                        for (c = w; c <= l; c++)
+                        for (c = left; c <= right; c++)
                         {
-                            for (r = t; r <= h; r++)
+                            for (r = top; r <= bottom; r++)
                             {
                                 if (c >= 0 && c < pictureBox1.Image.Width && r >= 0 && r < pictureBox1.Image.Height)
                                 {
