@@ -289,7 +289,7 @@ namespace PNGAlphaPictureEditor
                         for (int y = 0; y < cpbmp.Height; y++)
                         {
                             Color col = getpixel(1, x, y);
-                            Color col2 = Color.FromArgb(255, (int)col.R, (int)col.G, (int)col.B);
+                            Color col2 = Color.FromArgb(255, col.R, col.G, col.B);
                             setpixel(1, x, y, col2);
                         }
                     }
@@ -307,7 +307,7 @@ namespace PNGAlphaPictureEditor
                         {
                             Color colr = getpixel(1, x, y);
                             Color colc = getpixel(2, x, y);
-                            Color col = Color.FromArgb((int)colc.A, (int)colr.R, (int)colr.G, (int)colr.B);
+                            Color col = Color.FromArgb(colc.A, colr.R, colr.G, colr.B);
                             setpixel(2, x, y, col);
                         }
                     }
@@ -344,7 +344,7 @@ namespace PNGAlphaPictureEditor
                         for (int y = 0; y < cpbmp.Height; y++)
                         {
                             Color col = getpixel(1, x, y);
-                            Color col2 = Color.FromArgb(255 - col.A, (int)col.R, (int)col.G, (int)col.B);
+                            Color col2 = Color.FromArgb(255 - col.A, col.R, col.G, col.B);
                             setpixel(2, x, y, col2);
                         }
                     }
@@ -422,10 +422,10 @@ namespace PNGAlphaPictureEditor
                         {
                             Color col = getpixel(1, x, y);
                             int a, r, g, b;
-                            a = (int)col.A;
-                            r = (int)col.R;
-                            g = (int)col.G;
-                            b = (int)col.B;
+                            a = col.A;
+                            r = col.R;
+                            g = col.G;
+                            b = col.B;
                             if (mode == 1 || mode == 11 || mode == 12 || mode == 13)
                             {
                                 //加算 減算
@@ -619,13 +619,13 @@ namespace PNGAlphaPictureEditor
                 double deltav = a2 - a1;
                 for (int i = 0; i < dist; i++)
                 {
-                    int alpha = (int)(a1 + (((double)i) / ((double)dist)) * deltav);
+                    int alpha = (int)(a1 + (i / ((double)dist)) * deltav);
 
                     for (y = 0; y < cpbmp.Height; y++)
                     {
                         if (x >= 0 && x <= cpbmp.Width - 1)
                         {
-                            Color col = getpixel(1, (int)x, y);
+                            Color col = getpixel(1, x, y);
                             int na = 255 + alpha;
                             int r = col.R;
                             int g = col.G;
@@ -638,7 +638,7 @@ namespace PNGAlphaPictureEditor
 
                             na = colrng(na);
 
-                            setpixel(1, (int)x, y, Color.FromArgb(na, r, g, b));
+                            setpixel(1, x, y, Color.FromArgb(na, r, g, b));
                         }
                     }
                     x += scx;
@@ -670,12 +670,12 @@ namespace PNGAlphaPictureEditor
                 setpixelbegin(1, cpbmp);
                 for (int i = 0; i < dist; i++)
                 {
-                    int alpha = (int)(a1 + (((double)i) / ((double)dist)) * deltav);
+                    int alpha = (int)(a1 + (i / ((double)dist)) * deltav);
                     for (x = 0; x < cpbmp.Width; x++)
                     {
                         if (y >= 0 && y <= cpbmp.Height - 1)
                         {
-                            Color col = getpixel(1, (int)x, y);
+                            Color col = getpixel(1, x, y);
                             int na = 255 + alpha;
                             int r = col.R;
                             int g = col.G;
@@ -688,7 +688,7 @@ namespace PNGAlphaPictureEditor
 
                             na = colrng(na);
 
-                            setpixel(1, (int)x, y, Color.FromArgb(na, r, g, b));
+                            setpixel(1, x, y, Color.FromArgb(na, r, g, b));
                         }
                     }
                     y += scy;
@@ -793,7 +793,7 @@ namespace PNGAlphaPictureEditor
         {
             if (x >= 0 && y >= 0 && x < w && y < h)
             {
-                return (int)mem[x, y];
+                return mem[x, y];
             }
             return -1;
         }
@@ -904,7 +904,7 @@ namespace PNGAlphaPictureEditor
                             }
                         }
 
-                        setpixel(1, p.X, p.Y, Color.FromArgb(colrng(na), (int)col.R, (int)col.G, (int)col.B));
+                        setpixel(1, p.X, p.Y, Color.FromArgb(colrng(na), col.R, col.G, col.B));
 
                     }
                 }
@@ -924,10 +924,10 @@ namespace PNGAlphaPictureEditor
                 int rx1, ry1, rx2, ry2;
                 int pr = penwidth / 2;
 
-                rx1 = (int)(cx - pr);
-                rx2 = (int)(rx1 + penwidth);
-                ry1 = (int)(cy - pr);
-                ry2 = (int)(ry1 + penwidth);
+                rx1 = cx - pr;
+                rx2 = rx1 + penwidth;
+                ry1 = cy - pr;
+                ry2 = ry1 + penwidth;
 
                 int pr2 = pr * pr;
                 for (int x = rx1; x <= rx2; x++)
@@ -1042,7 +1042,7 @@ namespace PNGAlphaPictureEditor
                                         na2 = col.A + na;
                                     }
                                     na2 = colrng(na2);
-                                    setpixel(2, (int)x, (int)y, Color.FromArgb(na2, (int)col.R, (int)col.G, (int)col.B));
+                                    setpixel(2, (int)x, (int)y, Color.FromArgb(na2, col.R, col.G, col.B));
                                     if (all != null)
                                     {
                                         all.Add(p);
@@ -1099,8 +1099,8 @@ namespace PNGAlphaPictureEditor
                 int y1, y2;
                 y1 = Math.Min(y01, y02);
                 y2 = Math.Max(y01, y02);
-                double d1 = (double)mask.Width / (double)(x2 - x1 + 1);
-                double d2 = (double)mask.Height / (double)(y2 - y1 + 1);
+                double d1 = mask.Width / (double)(x2 - x1 + 1);
+                double d2 = mask.Height / (double)(y2 - y1 + 1);
                 int x, y;
                 double sx = 0;
                 double sy = 0;
@@ -1116,7 +1116,7 @@ namespace PNGAlphaPictureEditor
                             if (x >= 0 && y >= 0 && x < srcbmp.Width && y < srcbmp.Height && (int)sx >= 0 && (int)sy >= 0 && (int)sx < mask.Width && (int)sy < mask.Height)
                             {
                                 Color mc = getpixel(2, (int)sx, (int)sy);
-                                Color col = getpixel(1, (int)x, (int)y);
+                                Color col = getpixel(1, x, y);
 
                                 int na = 255 - mc.R;
 
@@ -1124,7 +1124,7 @@ namespace PNGAlphaPictureEditor
                                 {
                                     na = col.A - mc.R;
                                 }
-                                setpixel(1, (int)x, (int)y, Color.FromArgb(colrng(na), (int)col.R, (int)col.G, (int)col.B));
+                                setpixel(1, x, y, Color.FromArgb(colrng(na), col.R, col.G, col.B));
                             }
                         }
                         catch (Exception)
@@ -1174,8 +1174,7 @@ namespace PNGAlphaPictureEditor
                 {
                     if (pictureBox1.Image != null)
                     {
-                        string filename = toolStripTextBoxMask.Text;
-                        Image mask = CreateImage(filename);
+                        Image mask = CreateImage(toolStripTextBoxMask.Text);
                         maskdraw(mask.Clone() as Image);
                     }
                 }

@@ -129,20 +129,16 @@ namespace PNGAlphaPictureEditor
             {
                 middled = -30;
             }
-            int w = pictureBox1.Width;
-            int ww = pictureBox1.Image.Width;
-            float s = scale;
-            float a = pictureBox1.Height - pictureBox1.Image.Height * scale;
             this.SetBounds(0, 0, this.Width + middled, this.Height + middled, BoundsSpecified.Size);
             float a2 = pictureBox1.Width - pictureBox1.Image.Width * scale;
             float a3 = pictureBox1.Height - pictureBox1.Image.Height * scale;
             if (a2 < a3)
             {
-                scale = (float)pictureBox1.Width / (float)pictureBox1.Image.Width;
+                scale = pictureBox1.Width / (float)pictureBox1.Image.Width;
             }
             else
             {
-                scale = (float)pictureBox1.Height / (float)pictureBox1.Image.Height;
+                scale = pictureBox1.Height / (float)pictureBox1.Image.Height;
             }
 
             showStatus();
@@ -238,11 +234,11 @@ namespace PNGAlphaPictureEditor
                 a3 = pictureBox1.Image.Height * scale - pictureBox1.Height;
                 if (a2 < a3)
                 {
-                    scale = (float)pictureBox1.Width / (float)pictureBox1.Image.Width;
+                    scale = pictureBox1.Width / (float)pictureBox1.Image.Width;
                 }
                 else
                 {
-                    scale = (float)pictureBox1.Height / (float)pictureBox1.Image.Height;
+                    scale = pictureBox1.Height / (float)pictureBox1.Image.Height;
                 }
             }
             catch (Exception) { }

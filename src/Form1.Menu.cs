@@ -770,7 +770,7 @@ namespace PNGAlphaPictureEditor
             if (kToolStripMenuItem.Checked == true) select = 3;
             if (mToolStripMenuItem.Checked == true) select = 4;
             if (nToolStripMenuItem.Checked == true) select = 5;
-            if (bToolStripMenuItem.Checked == true) select = (6);
+            if (bToolStripMenuItem.Checked == true) select = 6;
             checkalpha(select);
 
         }
@@ -839,7 +839,7 @@ namespace PNGAlphaPictureEditor
                     if (soft == true)
                     {
                         int val = refillhash[p];
-                        alp = (int)(alp + ((1 - Math.Sqrt((double)val / (double)distc)) * 255));
+                        alp = (int)(alp + ((1 - Math.Sqrt(val / (double)distc)) * 255));
                     }
                     Color col2 = Color.FromArgb(colrng(alp), col.R, col.G, col.B);
                     setpixel(1, p.X, p.Y, col2);
@@ -856,7 +856,7 @@ namespace PNGAlphaPictureEditor
             {
                 try
                 {
-                    rate = (float.Parse(toolStripTextBoxFill.Text));
+                    rate = float.Parse(toolStripTextBoxFill.Text);
                 }
                 catch (Exception) { }
 
@@ -1046,7 +1046,7 @@ namespace PNGAlphaPictureEditor
 
                     backup();
 
-                    Bitmap bmp = new Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb); ;
+                    Bitmap bmp = new Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                     pictureBox1.Image = bmp;
                     fillrgbasub(0, 0, pictureBox1.Image.Width, pictureBox1.Image.Height);
                     pictureBox1.Refresh();

@@ -858,8 +858,7 @@ namespace PNGAlphaPictureEditor
 
 				IntPtr handle = bmp.GetHicon();
 				bmp.Dispose();
-				Cursor c = new Cursor(handle);
-				Cursor = c;
+				Cursor = new Cursor(handle);
 				try { DestroyIcon(cursorhandle); } catch (Exception) { }
 				cursorhandle = handle;
 			}
@@ -1141,8 +1140,6 @@ namespace PNGAlphaPictureEditor
 			setpixelbegin(1, bmp);
 			setpixelbegin(2, bmp2);
 
-			Color tr = Color.FromArgb(0, 0, 0, 0);
-
 			for (iy = 0; iy < hb; iy++)
 			{
 				double offs = (double)pix * iy / hb;
@@ -1152,9 +1149,7 @@ namespace PNGAlphaPictureEditor
 
 				for (ix = 0; ix < wb; ix++)
 				{
-					Color cp = ary[ix];
-
-					setpixel(2, ix, iy, cp);
+					setpixel(2, ix, iy, ary[ix]);
 				}
 			}
 

@@ -39,7 +39,7 @@ namespace PNGAlphaPictureEditor
                 {
                     for (r = 0; r < image.Height; r++)
                     {
-                        Color gc = (Color.FromArgb(0, 255, 255, 255));
+                        Color gc = Color.FromArgb(0, 255, 255, 255);
                         if (c - x >= 0 && c - x < backupimage1.Width && r - y >= 0 && r - y < backupimage1.Height)
                         {
                             gc = getpixel(1, c - x, r - y);
@@ -49,7 +49,7 @@ namespace PNGAlphaPictureEditor
                 }
                 setpixelend(1);
                 setpixelend(2);
-                pictureBox1.Image = (Image)image;
+                pictureBox1.Image = image;
                 pictureBox1.Refresh();
             }
         }
@@ -100,8 +100,8 @@ namespace PNGAlphaPictureEditor
             if (pictureBox1.Image != null)
             {
                 double rate1, rate2, rate;
-                rate1 = (double)pictureBox1.Width / (double)pictureBox1.Image.Width;
-                rate2 = (double)pictureBox1.Height / (double)pictureBox1.Image.Height;
+                rate1 = pictureBox1.Width / (double)pictureBox1.Image.Width;
+                rate2 = pictureBox1.Height / (double)pictureBox1.Image.Height;
                 rate = Math.Min(rate1, rate2);
                 p.X = (int)((mmex - (pictureBox1.Width - pictureBox1.Image.Width * rate) / 2d) / rate);
                 p.Y = (int)((mmey - (pictureBox1.Height - pictureBox1.Image.Height * rate) / 2d) / rate);
@@ -166,14 +166,14 @@ namespace PNGAlphaPictureEditor
                 {
                     for (int r = br; r < er; r++)
                     {
-                        Color gc = (getpixel(1, c, r));
+                        Color gc = getpixel(1, c, r);
 
                         int na = alpha;
                         if (addmode == 1)
                         {
                             na = gc.A + alpha;
                         }
-                        setpixel(1, c, r, Color.FromArgb(colrng(na), (int)gc.R, (int)gc.G, (int)gc.B));
+                        setpixel(1, c, r, Color.FromArgb(colrng(na), gc.R, gc.G, gc.B));
                     }
                 }
                 setpixelend(1);
@@ -288,9 +288,9 @@ namespace PNGAlphaPictureEditor
                             if (getcolor.A < 255)
                             {
                                 Color bc = pictureBox1.BackColor;
-                                red = colrng(linear(a, 0, 255, (double)bc.R, (double)red));
-                                green = colrng(linear(a, 0, 255, (double)bc.G, (double)green));
-                                blue = colrng(linear(a, 0, 255, (double)bc.B, (double)blue));
+                                red = colrng(linear(a, 0, 255, bc.R, red));
+                                green = colrng(linear(a, 0, 255, bc.G, green));
+                                blue = colrng(linear(a, 0, 255, bc.B, blue));
                                 a = 255;
                             }
                             setpixel(1, c, r, Color.FromArgb(a, red, green, blue));
@@ -343,8 +343,7 @@ namespace PNGAlphaPictureEditor
             {
                 return;
             }
-            Bitmap _imgEdit = (Bitmap)pictureBox1.Image.Clone();
-            savemaskfile(_imgEdit);
+            savemaskfile((Bitmap)pictureBox1.Image.Clone());
         }
 
         private void softSelectToolStripMenuItem_Click(object sender, EventArgs e)
@@ -515,7 +514,7 @@ namespace PNGAlphaPictureEditor
                                         j++;
                                     }
                                     s = s / j;
-                                    Color nc = Color.FromArgb(colrng(s), (int)cor.R, (int)cor.G, (int)cor.B);
+                                    Color nc = Color.FromArgb(colrng(s), cor.R, cor.G, cor.B);
                                     setpixel(1, c, r, nc);
                                 }
                             }

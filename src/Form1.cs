@@ -113,8 +113,8 @@ namespace PNGAlphaPictureEditor
 			if (pictureBox1.Image != null)
 			{
 				//幅の比と高さの比で小さいほうにする。
-				float wsc = (float)(pictureBox1.Width) / (float)(pictureBox1.Image.Width);
-				float hsc = (float)(pictureBox1.Height) / (float)(pictureBox1.Image.Height);
+				float wsc = pictureBox1.Width / (float)(pictureBox1.Image.Width);
+				float hsc = pictureBox1.Height / (float)(pictureBox1.Image.Height);
 				scale = Math.Min(wsc, hsc);
 			}
 		}
@@ -208,8 +208,8 @@ namespace PNGAlphaPictureEditor
                 {
                     Color backc = pictureBox1.BackColor;
 
-                    double dcya = (double)((double)(backc.R - Color.Cyan.R) * (double)(backc.R - Color.Cyan.R) + (double)(backc.G - Color.Cyan.G) * (double)(backc.G - Color.Cyan.G) + (double)(backc.B - Color.Cyan.B) * (double)(backc.B - Color.Cyan.B));
-                    double dwhi = (double)((double)(backc.R - Color.DarkOrange.R) * (double)(backc.R - Color.DarkOrange.R) + (double)(backc.G - Color.DarkOrange.G) * (double)(backc.G - Color.DarkOrange.G) + (double)(backc.B - Color.DarkOrange.B) * (double)(backc.B - Color.DarkOrange.B));
+                    double dcya = (backc.R - Color.Cyan.R) * (backc.R - Color.Cyan.R) + (backc.G - Color.Cyan.G) * (backc.G - Color.Cyan.G) + (backc.B - Color.Cyan.B) * (backc.B - Color.Cyan.B);
+                    double dwhi = (backc.R - Color.DarkOrange.R) * (backc.R - Color.DarkOrange.R) + (backc.G - Color.DarkOrange.G) * (backc.G - Color.DarkOrange.G) + (backc.B - Color.DarkOrange.B) * (backc.B - Color.DarkOrange.B);
 
                     if (dcya < dwhi)
                     {
@@ -232,10 +232,10 @@ namespace PNGAlphaPictureEditor
                 }
 
                 //penはImageそのものの座標で考えないといけない。
-                gbx = (int)((float)bx / scale);
-                gby = (int)((float)by / scale);
-                gex = (int)((float)ex / scale);
-                gey = (int)((float)ey / scale);
+                gbx = (int)(bx / scale);
+                gby = (int)(by / scale);
+                gex = (int)(ex / scale);
+                gey = (int)(ey / scale);
 
                 if (gbx != gex || gby != gey)
                 {
@@ -288,10 +288,10 @@ namespace PNGAlphaPictureEditor
 
 					Color col = getpixel(1, x, y);
 
-					int r2 = (int)(col.R);
-					int g2 = (int)(col.G);
-					int b2 = (int)(col.B);
-					int a2 = (int)(col.A);
+					int r2 = col.R;
+					int g2 = col.G;
+					int b2 = col.B;
+					int a2 = col.A;
 
 					//大きさによって一度に読むサンプルを減らす。
 					int hosei = 1;
@@ -363,10 +363,10 @@ namespace PNGAlphaPictureEditor
                                         {
                                             col = getpixel(1, x + dx, y + dy);
 
-                                            rr += (double)col.R;
-                                            gg += (double)col.G;
-                                            bb += (double)col.B;
-                                            aa += (double)col.A;
+                                            rr += col.R;
+                                            gg += col.G;
+                                            bb += col.B;
+                                            aa += col.A;
                                             count++;
                                             
                                         }
@@ -379,10 +379,10 @@ namespace PNGAlphaPictureEditor
 							}
 						}
 
-						r2 = (int)(rr / (double)(count));
-						g2 = (int)(gg / (double)(count));
-						b2 = (int)(bb / (double)(count));
-						a2 = (int)(aa / (double)(count));
+						r2 = (int)(rr / count);
+						g2 = (int)(gg / count);
+						b2 = (int)(bb / count);
+						a2 = (int)(aa / count);
 
 					}
 					col = getpixel(1, x, y);
@@ -673,16 +673,16 @@ namespace PNGAlphaPictureEditor
 				{
 					Color col = getpixel(1, dx, dy);
 
-					int a = (int)(col.A);
-					int r2 = (int)(col.R);
-					int g2 = (int)(col.G);
-					int b2 = (int)(col.B);
+					int a = col.A;
+					int r2 = col.R;
+					int g2 = col.G;
+					int b2 = col.B;
 
 					r2 = r2 + (255 - a);
 					g2 = g2 + (255 - a);
 					b2 = b2 + (255 - a);
 
-					setpixel(1, dx, dy, Color.FromArgb((int)(255), colrng(r2), colrng(g2), colrng(b2)));
+					setpixel(1, dx, dy, Color.FromArgb(255, colrng(r2), colrng(g2), colrng(b2)));
 
 				}
 			}
@@ -724,8 +724,8 @@ namespace PNGAlphaPictureEditor
             {
                 return;
             }
-            int nw = (int)(scale * (float)pictureBox1.Image.Width);
-            int nh = (int)(scale * (float)pictureBox1.Image.Height);
+            int nw = (int)(scale * pictureBox1.Image.Width);
+            int nh = (int)(scale * pictureBox1.Image.Height);
             try
             {
 
@@ -781,13 +781,7 @@ namespace PNGAlphaPictureEditor
 				{
 					for (int dy = 0; dy < bmp.Height; dy++)
 					{
-						Color col = getpixel(1, dx, dy);
-						int alpha1 = (int)(col.A);
-						int red1 = (int)(col.R);
-						int green1 = (int)(col.G);
-						int blue1 = (int)(col.B);
-
-						setpixel(2, dx + framewidth, dy + frameheight, Color.FromArgb(alpha1, red1, green1, blue1));
+						setpixel(2, dx + framewidth, dy + frameheight, getpixel(1, dx, dy));
 					}
 				}
 
@@ -1059,9 +1053,9 @@ namespace PNGAlphaPictureEditor
 				default:
 					break;
 			}
-			if (e.KeyValue >= (int)'1' && e.KeyValue <= (int)'9')
+			if (e.KeyValue >= '1' && e.KeyValue <= '9')
 			{
-				checkscale(e.KeyValue - (int)'0');
+				checkscale(e.KeyValue - '0');
 			}
 		}
 
@@ -1071,8 +1065,8 @@ namespace PNGAlphaPictureEditor
 			{
 				return;
 			}
-			int wsoft = (int)Math.Ceiling(Math.Abs((double)(pictureBox1.Width - Math.Ceiling((double)pictureBox1.Image.Width * Math.Min((double)pictureBox1.Width / (double)pictureBox1.Image.Width, (double)pictureBox1.Height / (double)pictureBox1.Image.Height)))) / 2.0);
-			int hsoft = (int)Math.Ceiling(Math.Abs((double)(pictureBox1.Height - Math.Ceiling((double)pictureBox1.Image.Height * Math.Min((double)pictureBox1.Width / (double)pictureBox1.Image.Width, (double)pictureBox1.Height / (double)pictureBox1.Image.Height)))) / 2.0);
+			int wsoft = (int)Math.Ceiling(Math.Abs((double)(pictureBox1.Width - Math.Ceiling(pictureBox1.Image.Width * Math.Min(pictureBox1.Width / (double)pictureBox1.Image.Width, pictureBox1.Height / (double)pictureBox1.Image.Height)))) / 2.0);
+			int hsoft = (int)Math.Ceiling(Math.Abs((double)(pictureBox1.Height - Math.Ceiling(pictureBox1.Image.Height * Math.Min(pictureBox1.Width / (double)pictureBox1.Image.Width, pictureBox1.Height / (double)pictureBox1.Image.Height)))) / 2.0);
 
             if (wsoft <= 0)
 			{
@@ -1191,8 +1185,8 @@ namespace PNGAlphaPictureEditor
 
 		Bitmap RotateBitmap(Bitmap bmp, double angle, int w, int h)
 		{
-			double x_cen = (double)w / 2.0; 
-			double y_cen = (double)h / 2.0;
+			double x_cen = w / 2.0; 
+			double y_cen = h / 2.0;
 
 			//Bitmapオブジェクトを作成
 			Bitmap canvas = new Bitmap(w, h, bmp.PixelFormat);
@@ -1246,7 +1240,7 @@ namespace PNGAlphaPictureEditor
 			backup();
             try
             {
-                pictureBox1.Image = (Image)(RotateBitmap((Bitmap)pictureBox1.Image, deg, pictureBox1.Image.Width, pictureBox1.Image.Height));
+                pictureBox1.Image = RotateBitmap((Bitmap)pictureBox1.Image, deg, pictureBox1.Image.Width, pictureBox1.Image.Height);
                 pictureBox1.Refresh();
             }
             catch (System.Exception ee)
