@@ -162,7 +162,7 @@ namespace PNGAlphaPictureEditor
             int x, y;
             int dx = bmp.Width - w;
             Color dummycol = Color.FromArgb(0, 0, 0, 0);
-            for (x = dx; x < cpbmp.Width; x++)
+            for (x = Math.Max(dx, 0); x < cpbmp.Width; x++)
             {
                 double xm = linear(x, dx, cpbmp.Width, 0, bmp.Width);
                 for (y = 0; y < cpbmp.Height; y++)

@@ -353,14 +353,18 @@ namespace PNGAlphaPictureEditor
                             toolStripTextBoxHeight.Text.Length > 0
                         )
             {
-                int width = int.Parse(toolStripTextBoxWidth.Text);
-                int height = int.Parse(toolStripTextBoxHeight.Text);
-                pictureBox1.Image = scaleimage(pictureBox1.Image, width, height);
-                pictureBox1.Refresh();
-                culscale();
-                ajustboader();
-                showStatus();
-                setTitle();
+                try
+                {
+                    int width = int.Parse(toolStripTextBoxWidth.Text);
+                    int height = int.Parse(toolStripTextBoxHeight.Text);
+                    pictureBox1.Image = scaleimage(pictureBox1.Image, width, height);
+                    pictureBox1.Refresh();
+                    culscale();
+                    ajustboader();
+                    showStatus();
+                    setTitle();
+                }
+                catch (Exception) { }
             }
         }
 
@@ -474,6 +478,7 @@ namespace PNGAlphaPictureEditor
         private void inverseAlphaToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
             restoreImage();
+            if (pictureBox1.Image == null) return;
             pictureBox1.Image = inversealpha(pictureBox1.Image, pictureBox1.Image.Width, pictureBox1.Image.Height);
             pictureBox1.Refresh();
 
@@ -710,6 +715,7 @@ namespace PNGAlphaPictureEditor
 
         private void saveFileSToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
+            if (pictureBox1.Image == null) return;
             savefile((Image)pictureBox1.Image.Clone());
         }
 
@@ -836,7 +842,7 @@ namespace PNGAlphaPictureEditor
                     {
                         alp = col.A + alpha;
                     }
-                    if (soft == true)
+                    if (soft == true && distc > 0)
                     {
                         int val = refillhash[p];
                         alp = (int)(alp + ((1 - Math.Sqrt(val / (double)distc)) * 255));

@@ -585,6 +585,7 @@ namespace PNGAlphaPictureEditor
                         fimg = ImageFormat.Icon;
                         break;
 
+                    case ".tif":
                     case ".tiff":
                         fimg = ImageFormat.Tiff;
                         break;
@@ -670,13 +671,13 @@ namespace PNGAlphaPictureEditor
                     {
                         t = 0;
                     }
-                    if (l + w > image.Width - 1)
+                    if (l + w > image.Width)
                     {
-                        w = image.Width - 1 - l;
+                        w = image.Width - l;
                     }
-                    if (t + h > image.Height - 1)
+                    if (t + h > image.Height)
                     {
-                        h = image.Height - 1 - t;
+                        h = image.Height - t;
                     }
                     var r = new Rectangle(l, t, w, h);
                     var trimImage = image.Clone(r, image.PixelFormat);

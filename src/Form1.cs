@@ -844,6 +844,7 @@ namespace PNGAlphaPictureEditor
 						case ".ico":
 							imgfmt = ImageFormat.Icon;
 							break;
+						case ".tif":
 						case ".tiff":
 							imgfmt = ImageFormat.Tiff;
 							break;
