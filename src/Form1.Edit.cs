@@ -313,6 +313,9 @@ namespace PNGAlphaPictureEditor
                     }
                     setpixelend(1);
                     setpixelend(2);
+                    cpbmp.Dispose();
+                    cpbmp2.Dispose();
+                    bmpr.Dispose();
 
                     return bmpc;
                 }
@@ -1175,7 +1178,10 @@ namespace PNGAlphaPictureEditor
                     if (pictureBox1.Image != null)
                     {
                         Image mask = CreateImage(toolStripTextBoxMask.Text);
-                        maskdraw(mask.Clone() as Image);
+                        Image maskcopy = mask.Clone() as Image;
+                        maskdraw(maskcopy);
+                        maskcopy.Dispose();
+                        mask.Dispose();
                     }
                 }
                 catch (Exception)

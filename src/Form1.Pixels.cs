@@ -154,7 +154,8 @@ namespace PNGAlphaPictureEditor
 					Image img = Clipboard.GetImage();
 					Bitmap bmpx = new Bitmap(img.Width, img.Height, PixelFormat.Format32bppArgb);
 
-					setpixelbegin(1, (Bitmap)img.Clone());
+					Bitmap imgcopy = (Bitmap)img.Clone();
+					setpixelbegin(1, imgcopy);
 					setpixelbegin(2, bmpx);
 
 					for (int ix = 0; ix < bmpx.Width; ix++)
@@ -171,6 +172,8 @@ namespace PNGAlphaPictureEditor
 
 					setpixelend(2);
 					setpixelend(1);
+					imgcopy.Dispose();
+					img.Dispose();
 
 					pastebmp = bmpx;
 				}
@@ -347,7 +350,10 @@ namespace PNGAlphaPictureEditor
 
 				if (pastebmp != null)
 				{
+					Image old = pictureBox1.Image;
 					pictureBox1.Image = (Image)pastebmp.Clone();
+					pastebmp.Dispose();
+					old?.Dispose();
 
 					pictureBox1.Refresh();
 					updatePic();

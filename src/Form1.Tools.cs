@@ -274,7 +274,9 @@ namespace PNGAlphaPictureEditor
                 try
                 {
                     int c, r;
-                    Bitmap image1 = new Bitmap((Bitmap)pictureBox1.Image.Clone());
+                    Bitmap imagecopy = (Bitmap)pictureBox1.Image.Clone();
+                    Bitmap image1 = new Bitmap(imagecopy);
+                    imagecopy.Dispose();
                     setpixelbegin(1, image1);
                     for (c = 0; c < image1.Width; c++)
                     {
@@ -298,6 +300,7 @@ namespace PNGAlphaPictureEditor
                     }
                     setpixelend(1);
                     clipboardset(image1);
+                    image1.Dispose();
                 }
                 catch (Exception)
                 {

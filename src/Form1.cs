@@ -596,6 +596,10 @@ namespace PNGAlphaPictureEditor
 					}
 				}
 				drawStatus(bmp, ax, ay);
+				if (bmp != pictureBox1.Image && bmp != kpimg)
+				{
+					bmp.Dispose();
+				}
             
 			}
 		}
