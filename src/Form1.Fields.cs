@@ -230,16 +230,7 @@ namespace PNGAlphaPictureEditor
                 float a3 = pictureBox1.Image.Height * scale - pictureBox1.Height;
                 this.SetBounds(0, 0, this.Width + (int)a2, this.Height + (int)a3, BoundsSpecified.Size);
 
-                a2 = pictureBox1.Width / (float)pictureBox1.Image.Width;
-                a3 = pictureBox1.Height / (float)pictureBox1.Image.Height;
-                if (a2 < a3)
-                {
-                    scale = pictureBox1.Width / (float)pictureBox1.Image.Width;
-                }
-                else
-                {
-                    scale = pictureBox1.Height / (float)pictureBox1.Image.Height;
-                }
+                culscale();
             }
             catch (Exception) { }
         }
