@@ -1178,9 +1178,7 @@ namespace PNGAlphaPictureEditor
                     if (pictureBox1.Image != null)
                     {
                         Image mask = CreateImage(toolStripTextBoxMask.Text);
-                        Image maskcopy = mask.Clone() as Image;
-                        maskdraw(maskcopy);
-                        maskcopy.Dispose();
+                        maskdraw(mask);
                         mask.Dispose();
                     }
                 }

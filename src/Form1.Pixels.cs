@@ -154,8 +154,7 @@ namespace PNGAlphaPictureEditor
 					Image img = Clipboard.GetImage();
 					Bitmap bmpx = new Bitmap(img.Width, img.Height, PixelFormat.Format32bppArgb);
 
-					Bitmap imgcopy = (Bitmap)img.Clone();
-					setpixelbegin(1, imgcopy);
+					setpixelbegin(1, (Bitmap)img);
 					setpixelbegin(2, bmpx);
 
 					for (int ix = 0; ix < bmpx.Width; ix++)
@@ -172,7 +171,6 @@ namespace PNGAlphaPictureEditor
 
 					setpixelend(2);
 					setpixelend(1);
-					imgcopy.Dispose();
 					img.Dispose();
 
 					pastebmp = bmpx;

@@ -274,9 +274,7 @@ namespace PNGAlphaPictureEditor
                 try
                 {
                     int c, r;
-                    Bitmap imagecopy = (Bitmap)pictureBox1.Image.Clone();
-                    Bitmap image1 = new Bitmap(imagecopy);
-                    imagecopy.Dispose();
+                    Bitmap image1 = new Bitmap(pictureBox1.Image);
                     setpixelbegin(1, image1);
                     for (c = 0; c < image1.Width; c++)
                     {
